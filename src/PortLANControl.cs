@@ -344,11 +344,11 @@ namespace BradeVel.Drivers.OMR_FINE
 			}
 			else
 			{
-				// Up to 5 characters parse into UInt64 without overflow. Longer text reverts at
-				// once, on load as well as on save.
-				if (udMyPort.Text.Length <= 5)
+				// Up to 5 characters parse into UInt64 without overflow. Longer, empty or non-numeric
+				// text reverts at once, on load as well as on save.
+				UInt64 iNum;
+				if (udMyPort.Text.Length <= 5 && UInt64.TryParse(udMyPort.Text, out iNum))
 				{
-					UInt64 iNum = UInt64.Parse(udMyPort.Text);
 					// The range check runs only on save. On load, a short out-of-range entry is
 					// passed on as typed.
 					if (bSave)
@@ -383,9 +383,9 @@ namespace BradeVel.Drivers.OMR_FINE
 			
 			// Three characters allow at most 999. For example, 500 passes this check, then on save
 			// reverts to the last timeout, initially 10.
-			if (udTimeout.Text.Length <= 3)
+			UInt32 iNum;
+			if (udTimeout.Text.Length <= 3 && UInt32.TryParse(udTimeout.Text, out iNum))
 			{
-				UInt32 iNum = UInt32.Parse(udTimeout.Text);
 				if (bSave)
 				{
 					// 保存時
@@ -413,9 +413,9 @@ namespace BradeVel.Drivers.OMR_FINE
 			// GUI部品取得
 			NumericUpDown udRetry = ((NumericUpDown)(this.ControlGet("udRetry")));
 			
-			if (udRetry.Text.Length <= 3)
+			UInt32 iNum;
+			if (udRetry.Text.Length <= 3 && UInt32.TryParse(udRetry.Text, out iNum))
 			{
-				UInt32 iNum = UInt32.Parse(udRetry.Text);
 				if (bSave)
 				{
 					// 保存時
@@ -443,9 +443,9 @@ namespace BradeVel.Drivers.OMR_FINE
 			// GUI部品取得
 			NumericUpDown udTxWait = ((NumericUpDown)(this.ControlGet("udTxWait")));
 			
-			if (udTxWait.Text.Length <= 3)
+			UInt32 iNum;
+			if (udTxWait.Text.Length <= 3 && UInt32.TryParse(udTxWait.Text, out iNum))
 			{
-				UInt32 iNum = UInt32.Parse(udTxWait.Text);
 				if (bSave)
 				{
 					// 保存時
@@ -470,9 +470,9 @@ namespace BradeVel.Drivers.OMR_FINE
 		/// </summary>
 		private void SetSourceNetwork(Boolean bSave)
 		{
-			if (udSourceNetwork.Text.Length <= 3)
+			UInt32 iNum;
+			if (udSourceNetwork.Text.Length <= 3 && UInt32.TryParse(udSourceNetwork.Text, out iNum))
 			{
-				UInt32 iNum = UInt32.Parse(udSourceNetwork.Text);
 				if (bSave)
 				{
 					// 保存時
@@ -497,9 +497,9 @@ namespace BradeVel.Drivers.OMR_FINE
 		/// </summary>
 		private void SetSourceNode(Boolean bSave)
 		{
-			if (udSourceNode.Text.Length <= 3)
+			UInt32 iNum;
+			if (udSourceNode.Text.Length <= 3 && UInt32.TryParse(udSourceNode.Text, out iNum))
 			{
-				UInt32 iNum = UInt32.Parse(udSourceNode.Text);
 				if (bSave)
 				{
 					// 保存時

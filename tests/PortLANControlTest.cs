@@ -115,6 +115,12 @@ namespace BradeVel.Drivers.OMR_FINE.Tests
 			Field(panel, "udTimeout").Text = "500";
 			panel.DoDataExchange(true);
 			Assert.AreEqual("20", panel.m_api["[lan],timeout"]);
+			// A cleared field or a minus sign, typed into the field's text box: reverted as well.
+			Field(panel, "udMyPort").Controls[1].Text = "";
+			Field(panel, "udRetry").Controls[1].Text = "-1";
+			panel.DoDataExchange(true);
+			Assert.AreEqual("1024", panel.m_api["[lan],myport"]);
+			Assert.AreEqual("2", panel.m_api["[lan],retry"]);
 		}
 	}
 }
