@@ -338,8 +338,8 @@ namespace BradeVel.Drivers.OMR_FINE
 				if(m_IsSummary)
 				{
 					string strClassName = String.Format("{0}.String", GetType().Namespace);
-					System.Resources.ResourceManager filterData = new System.Resources.ResourceManager(strClassName, System.Reflection.Assembly.GetExecutingAssembly());
-					AddSummary(String.Format("[lan],{0}", "myport"), filterData.GetString("TcpPortNo"));
+					System.Resources.ResourceManager stringResources = new System.Resources.ResourceManager(strClassName, System.Reflection.Assembly.GetExecutingAssembly());
+					AddSummary(String.Format("[lan],{0}", "myport"), stringResources.GetString("TcpPortNo"));
 				}
 			}
 			else
